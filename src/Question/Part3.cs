@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Collections.Generic;
+
+namespace question
+{
+	/// <summary>
+	/// Part three uses a single stored question and keeps only its article text and audio path.
+	/// </summary>
+	public class Part3
+	{
+		path q=new path();
+		private string originalArticle;
+		public string OriginalArticle {
+			get {
+				return originalArticle;
+			}
+			set {
+				originalArticle = value;
+			}
+		}
+		private string Mediasrc;
+		public string MediaSrc {
+			get {
+				return Mediasrc;
+			}
+			set {
+				Mediasrc = value;
+			}
+		}
+		
+		
+		public void LoadQuestion(int l)
+		{
+			Question question=new Question();
+			question=Deserializenow(l);
+			// Each literal backslash-n in the stored article becomes "^ ", so the text can be
+			// split back into lines on '^'.
+			this.originalArticle=question.OriginalArticle.Replace("\\n","^ ");
+			this.Mediasrc=question.MediaSrc;
+		
+		}
+		private Question Deserializenow(int Id)
+		{
+			
+			Question question=new Question();
+			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
+			BinaryFormatter formatter2 = new BinaryFormatter();
+			formatter2.Binder=new QuestionBinder();
+			question = formatter2.Deserialize(fileStream2) as Question;
+			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
+			fileStream2.Close();
+			
+			return question;
+		}
+		public List<string> src()
+		{
+			List<string> src=new List<string>();
+			// Fourteen placeholder entries come before the audio path, so its index in the list is
+			// 14.
+			for(int i=0;i<14;i++)
+			{
+				src.Add(" ");
+			}
+			src.Add(MediaSrc);
+			return src;
+		}
+		public Part3(int papernumber)
+		{
+			int q2=1000+papernumber;
+			// Part three is always question 01 of the paper, e.g. paper 3 loads 10030301.
+			string paperNumberString=q2+"0301";
+			int paperNumber=int.Parse(paperNumberString);
+			this.LoadQuestion(paperNumber);
+			
+		}
+		public Part3() 
+		{
+			Random random =new Random();
+			int a=Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
+			int xnum=1000+a;
+			// The upper bound is excluded, so papers 1001 to 999+a can be picked.
+			xnum=random.Next(1001, xnum);
+			string paperNumberString=xnum+"0301";
+			int paperNumber=int.Parse(paperNumberString);
+			this.LoadQuestion(paperNumber);
+			
+		  
+		}
+		
+	}
+}

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Collections.Generic;
+
+namespace question
+{
+	/// <summary>
+	/// Part five keeps the content, article, right answer and audio of one stored question.
+	/// </summary>
+	public class Part5
+	{
+		path q=new path();
+		
+		private string QuestionContent;
+		private string originalArticle;
+		private string mediasrc;
+		private string RightAnswer;
+		public string QuestionContent1 {
+			get {
+				// Each literal backslash-n in the stored text is shown as a real line break; the
+				// getter throws while no question is loaded.
+				return QuestionContent.Replace("\\n","\n");
+			}
+			set {
+				QuestionContent = value;
+			}
+		}
+		public string OriginalArticle {
+			get {
+				return originalArticle;
+			}
+			set {
+				originalArticle = value;
+			}
+		}
+		public string RightAnswer1 {
+			get {
+				return RightAnswer;
+			}
+			set {
+				RightAnswer = value;
+			}
+		}
+		public string MediaSrc {
+			get {
+				return mediasrc;
+			}
+			set {
+				mediasrc = value;
+			}
+		}
+		
+		
+		public void LoadQuestion(int l)
+		{
+			Question question=new Question();
+			question=Deserializenow(l);
+			this.QuestionContent=question.QuestionContent;
+			this.originalArticle=question.OriginalArticle;
+			this.RightAnswer=question.RightAnswer;
+			this.mediasrc=question.MediaSrc;
+		}
+		private string ShowAnswer(int l)
+		{
+			return this.RightAnswer1;
+		}
+		/// <summary>
+		/// Uses its own path instance rather than the field; both supply the folders and suffixes.
+		/// </summary>
+		public Question Deserializenow(int Id)
+		{
+			Question question=new Question();
+			path q=new path();
+			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
+			BinaryFormatter formatter2 = new BinaryFormatter();
+			formatter2.Binder=new QuestionBinder();
+			question = formatter2.Deserialize(fileStream2) as Question;
+			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
+			fileStream2.Close();
+			
+			return question;
+		}
+		
+		public List<string> src()
+		{
+			List<string> src=new List<string>();
+			// Seventeen placeholders put the audio at index 17.
+			for(int i=0;i<17;i++)
+			{
+				src.Add(" ");
+			}
+			src.Add(MediaSrc);
+			return src;
+		}
+		
+		
+		public Part5() 
+		{
+			int xnum=1000+Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
+			string str="1";
+			// A leading "1" is placed before xnum, so paper count 4 gives "1100" + "4" + "0501",
+			// i.e. 110040501.
+			str=str+xnum+"0501";
+			int paperNumber=int.Parse(str);
+			this.LoadQuestion(paperNumber);
+		}
+	
+	public Part5(int papernumber)
+		{
+			int q=1000+papernumber;
+			// Paper 3 gives 10030501.
+			string paperNumberString=q+"0501";
+			int paperNumber=int.Parse(paperNumberString);
+			this.LoadQuestion(paperNumber);
+			
+		}
+	}
+}
