@@ -98,9 +98,8 @@ namespace question
 		public Part5() 
 		{
 			int xnum=1000+Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
-			string str="1";
-			// A leading "1" is placed before xnum, so paper count 4 gives "1100" + "4" + "0501",
-			// i.e. 110040501.
+			string str="";
+			// The highest-numbered paper, so paper count 4 gives "1004" + "0501", i.e. 10040501.
 			str=str+xnum+"0501";
 			int paperNumber=int.Parse(str);
 			this.LoadQuestion(paperNumber);

@@ -120,6 +120,13 @@ namespace question.Tests
 		}
 
 		[Fact]
+		public void DefaultPart5LoadsTheHighestNumberedPaper()
+		{
+			WriteBank(3);
+			Assert.Equal("Q10030501\nnext",new Part5().QuestionContent1);
+		}
+
+		[Fact]
 		public void Part3SplitsTheArticleIntoLines()
 		{
 			WriteBank(1);
