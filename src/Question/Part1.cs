@@ -30,7 +30,14 @@ namespace question
 		FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 		BinaryFormatter formatter2 = new BinaryFormatter();
 		formatter2.Binder=new QuestionBinder();
-		question = formatter2.Deserialize(fileStream2) as Question;
+		try
+		{
+			question = formatter2.Deserialize(fileStream2) as Question;
+		}
+		finally
+		{
+			fileStream2.Close();
+		}
 		string trimstring=question.AnswerA;
         string trim=q.tptype;
         // Answers count as picture names only when AnswerA splits into exactly two pieces and the
@@ -53,7 +60,6 @@ namespace question
 		// MediaSrc is stored as a bare name; the folder and audio suffix are added on every load.
 		question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
 		
-		fileStream2.Close();
 		
 		return question;
       }
@@ -110,7 +116,7 @@ namespace question
 			 int b;
 			 
 			 for(int i=1;i<5;i++)
-			 {  k=random.Next(1001,1000+a);
+			 {  k=random.Next(1001,1001+a);
 			    // b is 1 to 3, giving ids ending 0101 to 0103, e.g. k=1002, b=2 gives 10020102.
 			    b=random.Next(1,4);
 				st= k+"010"+b;
@@ -120,7 +126,7 @@ namespace question
 			 }
 			 for(int j=5;j<11;j++)
 			 {
-			 	k=random.Next(1001,1000+a);
+			 	k=random.Next(1001,1001+a);
 			    // b is 5 to 9, so c is 105 to 109 and the id ends 0105 to 0109.
 			    b=random.Next(5,10);
 			    int c=100+b;
@@ -154,7 +160,7 @@ namespace question
 			 int b;
 			 
 			 for(int i=1;i<5;i++)
-			 {  k=random.Next(1001,1000+a);
+			 {  k=random.Next(1001,1001+a);
 			    b=random.Next(1,4);
 				st= k+"010"+b;
 
@@ -163,7 +169,7 @@ namespace question
 			 }
 			 for(int j=5;j<11;j++)
 			 {
-			 	k=random.Next(1001,1000+a);
+			 	k=random.Next(1001,1001+a);
 			    b=random.Next(5,10);
 			    int c=100+b;
 				st= k+"0"+c;

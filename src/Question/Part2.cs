@@ -26,7 +26,14 @@ namespace question
 			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter2 = new BinaryFormatter();
 			formatter2.Binder=new QuestionBinder();
-			question = formatter2.Deserialize(fileStream2) as Question;
+			try
+			{
+				question = formatter2.Deserialize(fileStream2) as Question;
+			}
+			finally
+			{
+				fileStream2.Close();
+			}
 			// Ids ending in 3 take their question content from a picture file named after the id
 			// in the picture folder.
 			if((Id -3)%10==0)
@@ -34,7 +41,6 @@ namespace question
 				question.QuestionContent=q.tppath+Id+q.bgtype;
 			}
 			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
-			fileStream2.Close();
 			return question;
 		}
 		

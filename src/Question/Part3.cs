@@ -48,9 +48,15 @@ namespace question
 			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter2 = new BinaryFormatter();
 			formatter2.Binder=new QuestionBinder();
-			question = formatter2.Deserialize(fileStream2) as Question;
+			try
+			{
+				question = formatter2.Deserialize(fileStream2) as Question;
+			}
+			finally
+			{
+				fileStream2.Close();
+			}
 			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
-			fileStream2.Close();
 			
 			return question;
 		}
@@ -79,8 +85,8 @@ namespace question
 		{
 			Random random =new Random();
 			int a=Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
-			int xnum=1000+a;
-			// The upper bound is excluded, so papers 1001 to 999+a can be picked.
+			int xnum=1001+a;
+			// The upper bound is excluded, so papers 1001 to 1000+a can be picked.
 			xnum=random.Next(1001, xnum);
 			string paperNumberString=xnum+"0301";
 			int paperNumber=int.Parse(paperNumberString);

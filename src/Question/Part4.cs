@@ -56,9 +56,15 @@ namespace question
 			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter2 = new BinaryFormatter();
 			formatter2.Binder=new QuestionBinder();
-			question = formatter2.Deserialize(fileStream2) as Question;
+			try
+			{
+				question = formatter2.Deserialize(fileStream2) as Question;
+			}
+			finally
+			{
+				fileStream2.Close();
+			}
 			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
-			fileStream2.Close();
 			return question;
 		}
 		public List<string> src()
@@ -82,7 +88,7 @@ namespace question
 			// The file count divided by 24 gives the paper count, as every paper stores 24
 			// questions.
 			int a=Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
-			xnum=1000+a;
+			xnum=1001+a;
 			
 			 xnum=random.Next(1001, xnum);
 			

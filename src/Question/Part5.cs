@@ -75,9 +75,15 @@ namespace question
 			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter2 = new BinaryFormatter();
 			formatter2.Binder=new QuestionBinder();
-			question = formatter2.Deserialize(fileStream2) as Question;
+			try
+			{
+				question = formatter2.Deserialize(fileStream2) as Question;
+			}
+			finally
+			{
+				fileStream2.Close();
+			}
 			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
-			fileStream2.Close();
 			
 			return question;
 		}

@@ -118,11 +118,12 @@ namespace Question
 
         public static void GetFileList(Guid qID, ref List<QuestionFileInfo> fil, ref DataAccessLayer.SqlData sd)
         {
+            SqlDataReader sr = null;
             try
             {
                 sd.CreateCommand("GetMedia");
                 sd.AddParameter("@qID", SqlDbType.UniqueIdentifier, ParameterDirection.Input, qID);
-                SqlDataReader sr = sd.ExecuteCommandSqlDataReader();
+                sr = sd.ExecuteCommandSqlDataReader();
                 // fil is replaced with a new list, so the caller's earlier list is not filled and
                 // a question with no rows yields an empty list.
                 fil = new List<QuestionFileInfo>();
@@ -145,6 +146,11 @@ namespace Question
             {
 
                 throw ex;
+            }
+            finally
+            {
+                if (sr != null)
+                    sr.Close();
             }
         }
 

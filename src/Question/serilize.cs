@@ -17,6 +17,7 @@ namespace question
 			Question question=new Question();
 			StreamReader datastr = new StreamReader(q.questionpath+Id+".txt",System.Text.Encoding.GetEncoding("GB2312")); 
 			string a=datastr.ReadLine().ToString();
+			datastr.Close();
 		
 			// The line must hold at least eight '^'-separated fields in the order id, content,
 			// three answers, right answer, article, media name; fewer fields throw.
