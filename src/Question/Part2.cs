@@ -23,16 +23,16 @@ namespace question
 		{
 			
 			Question question=new Question();
-			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
-			BinaryFormatter formatter2 = new BinaryFormatter();
-			formatter2.Binder=new QuestionBinder();
+			FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
+			BinaryFormatter formatter = new BinaryFormatter();
+			formatter.Binder=new QuestionBinder();
 			try
 			{
-				question = formatter2.Deserialize(fileStream2) as Question;
+				question = formatter.Deserialize(fileStream) as Question;
 			}
 			finally
 			{
-				fileStream2.Close();
+				fileStream.Close();
 			}
 			// Ids ending in 3 take their question content from a picture file named after the id
 			// in the picture folder.

@@ -72,16 +72,16 @@ namespace question
 		{
 			Question question=new Question();
 			path q=new path();
-			FileStream fileStream2 = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
-			BinaryFormatter formatter2 = new BinaryFormatter();
-			formatter2.Binder=new QuestionBinder();
+			FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
+			BinaryFormatter formatter = new BinaryFormatter();
+			formatter.Binder=new QuestionBinder();
 			try
 			{
-				question = formatter2.Deserialize(fileStream2) as Question;
+				question = formatter.Deserialize(fileStream) as Question;
 			}
 			finally
 			{
-				fileStream2.Close();
+				fileStream.Close();
 			}
 			question.MediaSrc=q.medpath+question.MediaSrc+q.recordtype;
 			
