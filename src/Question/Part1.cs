@@ -19,13 +19,12 @@ namespace question
       /// </summary>
       public void LoadQuestion(int l)
       {
-            Question question=new Question();
-		    question=Deserializenow(l);
+            Question question=Deserializenow(l);
 		    this.add(question);
       }
     public Question Deserializenow(int Id)
     {
-        Question question=new Question();
+        Question question;
 		// The file name is the numeric id plus the stored-file suffix, e.g. 10020103 plus xlhtype.
 		FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 		BinaryFormatter formatter = new BinaryFormatter();
@@ -38,15 +37,12 @@ namespace question
 		{
 			fileStream.Close();
 		}
-		string trimstring=question.AnswerA;
-        string trim=q.tptype;
         // Answers count as picture names only when AnswerA splits into exactly two pieces and the
         // second matches tptype; then all three answers get the picture folder prefix.
-        string[] strSplitAll = trimstring.Split('.');  
-		int num = strSplitAll.Length;
-        if(num==2)
+        string[] strSplitAll = question.AnswerA.Split('.');  
+        if(strSplitAll.Length==2)
         {
-            if(strSplitAll[1].ToString()==trim)
+            if(strSplitAll[1]==q.tptype)
             {
 		          question.AnswerA=q.tppath+question.AnswerA;
 		          question.AnswerB=q.tppath+question.AnswerB;

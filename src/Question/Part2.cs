@@ -15,14 +15,13 @@ namespace question
 		
 		public void LoadQuestion(int l)
 		{
-			Question question=new Question();
-			question=Deserializenow(l);
+			Question question=Deserializenow(l);
 			this.add(question);
 		}
 		public Question Deserializenow(int Id)
 		{
 			
-			Question question=new Question();
+			Question question;
 			FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter = new BinaryFormatter();
 			formatter.Binder=new QuestionBinder();

@@ -33,8 +33,7 @@ namespace question
 		
 		public void LoadQuestion(int l)
 		{
-			Question question=new Question();
-			question=Deserializenow(l);
+			Question question=Deserializenow(l);
 			// Each literal backslash-n in the stored article becomes "^ ", so the text can be
 			// split back into lines on '^'.
 			this.originalArticle=question.OriginalArticle.Replace("\\n","^ ");
@@ -44,7 +43,7 @@ namespace question
 		private Question Deserializenow(int Id)
 		{
 			
-			Question question=new Question();
+			Question question;
 			FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter = new BinaryFormatter();
 			formatter.Binder=new QuestionBinder();

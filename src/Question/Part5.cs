@@ -54,8 +54,7 @@ namespace question
 		
 		public void LoadQuestion(int l)
 		{
-			Question question=new Question();
-			question=Deserializenow(l);
+			Question question=Deserializenow(l);
 			this.QuestionContent=question.QuestionContent;
 			this.originalArticle=question.OriginalArticle;
 			this.RightAnswer=question.RightAnswer;
@@ -65,13 +64,9 @@ namespace question
 		{
 			return this.RightAnswer1;
 		}
-		/// <summary>
-		/// Uses its own path instance rather than the field; both supply the folders and suffixes.
-		/// </summary>
 		public Question Deserializenow(int Id)
 		{
-			Question question=new Question();
-			path q=new path();
+			Question question;
 			FileStream fileStream = new FileStream(q.questionpath+Id+q.xlhtype, FileMode.Open, FileAccess.Read, FileShare.Read);
 			BinaryFormatter formatter = new BinaryFormatter();
 			formatter.Binder=new QuestionBinder();
@@ -104,10 +99,8 @@ namespace question
 		public Part5() 
 		{
 			int xnum=1000+Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
-			string str="";
 			// The highest-numbered paper, so paper count 4 gives "1004" + "0501", i.e. 10040501.
-			str=str+xnum+"0501";
-			int paperNumber=int.Parse(str);
+			int paperNumber=int.Parse(xnum+"0501");
 			this.LoadQuestion(paperNumber);
 		}
 	

@@ -16,7 +16,7 @@ namespace question
 			path q=new path();
 			Question question=new Question();
 			StreamReader datastr = new StreamReader(q.questionpath+Id+".txt",System.Text.Encoding.GetEncoding("GB2312")); 
-			string a=datastr.ReadLine().ToString();
+			string a=datastr.ReadLine();
 			datastr.Close();
 		
 			// The line must hold at least eight '^'-separated fields in the order id, content,
