@@ -81,12 +81,12 @@ namespace question
        /// </summary>
        public List<Question> getListQusetion(int i,int l)
         {
-        	List<Question> questionList1=new List<Question>();
+        	List<Question> questions=new List<Question>();
         	for(int j=i;j<=l;j++)
         	{
-        	questionList1.Add(questionList[j]);
+        	questions.Add(questionList[j]);
         	}
-        	return questionList1;
+        	return questions;
         }
         public List<string> src()
         {
@@ -137,10 +137,10 @@ namespace question
 		{
 			// Paper 3 becomes 1003, then 10030101, and the ten ids 10030101 to 10030110 are loaded
 			// in order.
-			int q=1000+paperNumber;
-			string paperNumberString=q+"0101";
-			int paperNumber2=int.Parse(paperNumberString);
-			for(int j=paperNumber2;j<paperNumber2+10;j++)
+			int xnum=1000+paperNumber;
+			string idString=xnum+"0101";
+			int id=int.Parse(idString);
+			for(int j=id;j<id+10;j++)
 			{
 				LoadQuestion(j);
 			}
@@ -177,10 +177,10 @@ namespace question
 		}
 		public Part1(int paperNumber,string path)
 		{
-			int q=1000+paperNumber;
-			string paperNumberString=q+"0101";
-			int paperNumber2=int.Parse(paperNumberString);
-			for(int j=paperNumber2;j<paperNumber2+10;j++)
+			int xnum=1000+paperNumber;
+			string idString=xnum+"0101";
+			int id=int.Parse(idString);
+			for(int j=id;j<id+10;j++)
 			{
 				LoadQuestion(j);
 			}

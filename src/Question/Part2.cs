@@ -63,12 +63,12 @@ namespace question
 		}
 		public List<Question> getListQusetion(int i,int l)
 		{
-			List<Question> questionList1=new List<Question>();
+			List<Question> questions=new List<Question>();
 			for(int j=i;j<=l;j++)
 			{
-				questionList1.Add(questionList[j]);
+				questions.Add(questionList[j]);
 			}
-			return questionList1;
+			return questions;
 		}
 		public List<string> src()
 		{
@@ -126,10 +126,10 @@ namespace question
 		/// </summary>
 		public Part2(int papernumber)
 		{
-			int q=1000+papernumber;
-			string paperNumberString=q+"0201";
-			int paperNumber=int.Parse(paperNumberString);
-			for(int j=paperNumber;j<paperNumber+10;j++)
+			int xnum=1000+papernumber;
+			string idString=xnum+"0201";
+			int id=int.Parse(idString);
+			for(int j=id;j<id+10;j++)
 			{
 				LoadQuestion(j);
 			}

@@ -73,11 +73,11 @@ namespace question
 		}
 		public Part3(int papernumber)
 		{
-			int q2=1000+papernumber;
+			int xnum=1000+papernumber;
 			// Part three is always question 01 of the paper, e.g. paper 3 loads 10030301.
-			string paperNumberString=q2+"0301";
-			int paperNumber=int.Parse(paperNumberString);
-			this.LoadQuestion(paperNumber);
+			string idString=xnum+"0301";
+			int id=int.Parse(idString);
+			this.LoadQuestion(id);
 			
 		}
 		public Part3() 
@@ -87,9 +87,9 @@ namespace question
 			int xnum=1001+a;
 			// The upper bound is excluded, so papers 1001 to 1000+a can be picked.
 			xnum=random.Next(1001, xnum);
-			string paperNumberString=xnum+"0301";
-			int paperNumber=int.Parse(paperNumberString);
-			this.LoadQuestion(paperNumber);
+			string idString=xnum+"0301";
+			int id=int.Parse(idString);
+			this.LoadQuestion(id);
 			
 		  
 		}

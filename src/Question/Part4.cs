@@ -91,20 +91,20 @@ namespace question
 			
 			 xnum=random.Next(1001, xnum);
 			
-			  string paperNumberString=xnum+"0401";
-			  int paperNumber=int.Parse(paperNumberString);
-			 this.LoadQuestion(paperNumber);
+			  string idString=xnum+"0401";
+			  int id=int.Parse(idString);
+			 this.LoadQuestion(id);
 			 // The second question id follows the first, e.g. 10020401 then 10020402.
-			 this.LoadQuestion(paperNumber+1);
+			 this.LoadQuestion(id+1);
 		}
 		
 		public Part4(int papernumber)
 		{
-			int q=1000+papernumber;
-			string paperNumberString=q+"0401";
-			int j=int.Parse(paperNumberString);
-				this.LoadQuestion(j);
-				this.LoadQuestion(j+1);
+			int xnum=1000+papernumber;
+			string idString=xnum+"0401";
+			int id=int.Parse(idString);
+				this.LoadQuestion(id);
+				this.LoadQuestion(id+1);
 			
 		}
 	}

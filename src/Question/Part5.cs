@@ -100,17 +100,17 @@ namespace question
 		{
 			int xnum=1000+Directory.GetFiles(q.questionpath, "*"+q.xlhtype).Length/24;
 			// The highest-numbered paper, so paper count 4 gives "1004" + "0501", i.e. 10040501.
-			int paperNumber=int.Parse(xnum+"0501");
-			this.LoadQuestion(paperNumber);
+			int id=int.Parse(xnum+"0501");
+			this.LoadQuestion(id);
 		}
 	
 	public Part5(int papernumber)
 		{
-			int q=1000+papernumber;
+			int xnum=1000+papernumber;
 			// Paper 3 gives 10030501.
-			string paperNumberString=q+"0501";
-			int paperNumber=int.Parse(paperNumberString);
-			this.LoadQuestion(paperNumber);
+			string idString=xnum+"0501";
+			int id=int.Parse(idString);
+			this.LoadQuestion(id);
 			
 		}
 	}
